@@ -1,0 +1,58 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class points : MonoBehaviour {
+    [System.NonSerialized]
+    public static int ad;
+    [System.NonSerialized]
+    public static int bd;
+    [System.NonSerialized]
+    public static int life = 300;
+    [System.NonSerialized]
+    public static int wood = 150;
+
+    [System.NonSerialized]
+    public static int heat;
+
+    public virtual void Start() {
+        ((TextMesh)(GetComponent(typeof(TextMesh)))).text = bd.ToString();
+        bd = 0;
+        heat = 0;
+        life = 300;
+        wood = 150;
+        // One tick every 2 seconds. From 150, wood first drops below zero after 31 ticks, about 62
+        // seconds.
+        StartCoroutine(Timer());
+        // Counts how many times this component has started.
+        ad++;
+    }
+
+    public virtual void Update() {
+        ((TextMesh)(GetComponent(typeof(TextMesh)))).text = bd.ToString();
+        // Clicking the whisk can push life below zero without waiting for the timer.
+        if (heat > 100) Application.LoadLevel("preend3");
+        if (wood < 0) Application.LoadLevel("preend1");
+        if (life < 0) Application.LoadLevel("preend2");
+        ((TextMesh)(GameObject.Find("New Text 3").GetComponent(typeof(TextMesh)))).text = life.ToString();
+    }
+
+    public virtual IEnumerator Timer() {
+        while (life > 0) {
+            yield return new WaitForSeconds(2);
+            // Each tick adds the current heat to the score.
+            bd += 1 * heat;
+            life--;
+            wood -= 5;
+            heat -= 3;
+        }
+        // The loop exits once life reaches exactly 0.
+        Application.LoadLevel("preend2");
+    }
+
+    public points() {
+    }
+
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class showpoints : MonoBehaviour {
+    /// <summary>
+    /// Shows the score kept in points.bd, which carries over after the sauna scene ends.
+    /// </summary>
+    public virtual void Start() {
+        ((TextMesh)(GameObject.Find("New Text 3").GetComponent(typeof(TextMesh)))).text = points.bd.ToString();
+    }
+
+    public virtual void Update() {
+    }
+
+    public virtual void Main() {
+    }
+}
