@@ -298,6 +298,7 @@ namespace UnityEngine {
 			}
 			foreach (var behaviour in clicked?.components.OfType<MonoBehaviour>().ToList() ?? new List<MonoBehaviour>()) call(behaviour, "OnMouseDown");
 			foreach (var behaviour in behaviours) call(behaviour, "Update");
+			// A little slack for the summed frame times.
 			var due = routines.Where(r => r.at <= now + 1e-4).ToList();
 			routines.RemoveAll(due.Contains);
 			foreach (var r in due) run(r.routine);
