@@ -240,8 +240,6 @@ namespace UnityEngine {
 			return false;
 		}
 
-		public T AddComponent<T>() where T : Component => (T) AddComponent(typeof(T));
-
 		// What the type's RequireComponent names is added first.
 		public Component AddComponent(Type type) {
 			foreach (RequireComponent required in type.GetCustomAttributes(typeof(RequireComponent), true)) {
@@ -296,7 +294,9 @@ namespace UnityEngine {
 				behaviour.started = true;
 				call(behaviour, "Start");
 			}
-			foreach (var behaviour in clicked?.components.OfType<MonoBehaviour>().ToList() ?? new List<MonoBehaviour>()) call(behaviour, "OnMouseDown");
+			if (clicked != null) {
+				foreach (var behaviour in clicked.components.OfType<MonoBehaviour>().ToList()) call(behaviour, "OnMouseDown");
+			}
 			foreach (var behaviour in behaviours) call(behaviour, "Update");
 			// A little slack for the summed frame times.
 			var due = routines.Where(r => r.at <= now + 1e-4).ToList();
