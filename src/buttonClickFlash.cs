@@ -6,7 +6,7 @@ using System;
 [RequireComponent(typeof(buttonPosition))]
 
 public class buttonClickFlash : MonoBehaviour {
-	private float flashStartTime;
+	private float flashStartTime = float.NegativeInfinity;
 	private AnimationCurve changeCurve;
 
 	public virtual void Start() {
@@ -21,8 +21,8 @@ public class buttonClickFlash : MonoBehaviour {
 		var own = (buttonPosition) this.GetComponent(typeof(buttonPosition));
 		float since = 0;
 		// Strict > skips the click frame itself, where flashStartTime equals Time.time. The window
-		// is changeCurve.length, the curve's key count.
-		if ((Time.time > flashStartTime) && (Time.time < flashStartTime + changeCurve.length)) {
+		// is the time of the curve's last key.
+		if ((Time.time > flashStartTime) && (Time.time < flashStartTime + changeCurve[changeCurve.length - 1].time)) {
 			var timeSinceFlashStart = Time.time - flashStartTime;
 			since = changeCurve.Evaluate(timeSinceFlashStart);
 			own.buttonSize += since;

@@ -11,7 +11,7 @@ public class heatcolor : MonoBehaviour {
 	}
 
 	public virtual void Update() {
-		// Heat 10 gives intensity 1. Zero or negative heat gives zero or less.
+		// Heat 10 gives intensity 1, and zero heat none.
 		TargetLight.intensity = points.heat * 0.1f;
 	}
 

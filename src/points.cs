@@ -44,7 +44,7 @@ public class points : MonoBehaviour {
             bd += 1 * heat;
             life--;
             wood -= 5;
-            heat -= 3;
+            heat = Mathf.Max(heat - 3, 0);
         }
         // The loop exits once life reaches exactly 0.
         Application.LoadLevel("preend2");

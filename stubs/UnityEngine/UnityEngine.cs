@@ -61,6 +61,8 @@ namespace UnityEngine {
 
 		public int length => keys.Length;
 
+		public Keyframe this[int index] => keys[index];
+
 		// Keys have flat tangents: eases in and out between them, holds the end values outside.
 		public float Evaluate(float time) {
 			for (var i = 0; i < keys.Length; i++) {
@@ -77,6 +79,7 @@ namespace UnityEngine {
 	public static class Mathf {
 		public static float Pow(float f, float p) => (float) Math.Pow(f, p);
 		public static float Abs(float f) => Math.Abs(f);
+		public static int Max(int a, int b) => Math.Max(a, b);
 		public static float Sign(float f) => f >= 0 ? 1 : -1;
 		public static float Clamp(float value, float min, float max) => Math.Clamp(value, min, max);
 	}
