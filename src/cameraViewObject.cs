@@ -27,18 +27,16 @@ public class cameraViewObject : MonoBehaviour {
 				rotationVelocity.y -= Input.GetAxis("Mouse Y") * 0.04f;
 			}
 		}
-		var _tmpVar3 = this.transform.position.y + rotationVelocity.y;
-		var _tmpVar4 = this.transform.position;
-		_tmpVar4.y = _tmpVar3;
-		this.transform.position = _tmpVar4;
+		var moved = this.transform.position;
+		moved.y = this.transform.position.y + rotationVelocity.y;
+		this.transform.position = moved;
 		this.transform.RotateAround(Vector3.zero, Vector3.up, rotationVelocity.x);
 		// Velocity decays toward zero. At 60 fps that is about 17% per frame.
 		rotationVelocity = Vector2.Lerp(rotationVelocity, Vector2.zero, Time.deltaTime * 10);
 		// Height is clamped to 0..5 after the move, so orbiting never leaves that band.
-		var _tmpVar5 = Mathf.Clamp(this.transform.position.y, 0f, 5f);
-		var _tmpVar6 = this.transform.position;
-		_tmpVar6.y = _tmpVar5;
-		this.transform.position = _tmpVar6;
+		var clamped = this.transform.position;
+		clamped.y = Mathf.Clamp(this.transform.position.y, 0f, 5f);
+		this.transform.position = clamped;
 		this.transform.LookAt(new Vector3(0, 1, 0));
 	}
 

@@ -17,36 +17,30 @@ public class drink : MonoBehaviour {
 		points.bd -= 100;
 		this.GetComponent<AudioSource>().Play();
 		// Found by name on every access, so renaming "40oz beer" breaks this.
-		var _tmpVar0 = GameObject.Find("40oz beer").transform.position.y + 2;
-		var _tmpVar1 = GameObject.Find("40oz beer").transform.position;
-		_tmpVar1.y = _tmpVar0;
-		GameObject.Find("40oz beer").transform.position = _tmpVar1;
-		var _tmpVar2 = GameObject.Find("40oz beer").transform.position.x + 1;
-		var _tmpVar3 = GameObject.Find("40oz beer").transform.position;
-		_tmpVar3.x = _tmpVar2;
-		GameObject.Find("40oz beer").transform.position = _tmpVar3;
+		var raised = GameObject.Find("40oz beer").transform.position;
+		raised.y = GameObject.Find("40oz beer").transform.position.y + 2;
+		GameObject.Find("40oz beer").transform.position = raised;
+		var shifted = GameObject.Find("40oz beer").transform.position;
+		shifted.x = GameObject.Find("40oz beer").transform.position.x + 1;
+		GameObject.Find("40oz beer").transform.position = shifted;
 		// Writes the raw quaternion z component, not an angle in degrees.
-		var _tmpVar4 = 1;
-		var _tmpVar5 = GameObject.Find("40oz beer").transform.rotation;
-		_tmpVar5.z = _tmpVar4;
-		GameObject.Find("40oz beer").transform.rotation = _tmpVar5;
+		var tilted = GameObject.Find("40oz beer").transform.rotation;
+		tilted.z = 1;
+		GameObject.Find("40oz beer").transform.rotation = tilted;
 		points.life -= 40;
 		points.bd += 50;
 		// After 0.1 s the +2 y, +1 x and z change are undone. Overlapping clicks stack the
 		// offsets.
 		yield return new WaitForSeconds(0.1f);
-		var _tmpVar6 = GameObject.Find("40oz beer").transform.position.y - 2;
-		var _tmpVar7 = GameObject.Find("40oz beer").transform.position;
-		_tmpVar7.y = _tmpVar6;
-		GameObject.Find("40oz beer").transform.position = _tmpVar7;
-		var _tmpVar8 = GameObject.Find("40oz beer").transform.position.x - 1;
-		var _tmpVar9 = GameObject.Find("40oz beer").transform.position;
-		_tmpVar9.x = _tmpVar8;
-		GameObject.Find("40oz beer").transform.position = _tmpVar9;
-		var _tmpVar10 = 0;
-		var _tmpVar11 = GameObject.Find("40oz beer").transform.rotation;
-		_tmpVar11.z = _tmpVar10;
-		GameObject.Find("40oz beer").transform.rotation = _tmpVar11;
+		var lowered = GameObject.Find("40oz beer").transform.position;
+		lowered.y = GameObject.Find("40oz beer").transform.position.y - 2;
+		GameObject.Find("40oz beer").transform.position = lowered;
+		var returned = GameObject.Find("40oz beer").transform.position;
+		returned.x = GameObject.Find("40oz beer").transform.position.x - 1;
+		GameObject.Find("40oz beer").transform.position = returned;
+		var straight = GameObject.Find("40oz beer").transform.rotation;
+		straight.z = 0;
+		GameObject.Find("40oz beer").transform.rotation = straight;
 	}
 
 	public virtual void Main() {}
