@@ -18,7 +18,7 @@ public class buttonClickFlash : MonoBehaviour {
 		if ((Input.GetMouseButtonDown(0) && this.GetComponent<GUITexture>().HitTest(Input.mousePosition)) == true) {
 			flashStartTime = Time.time;
 		}
-		var own = (buttonPosition) this.GetComponent(typeof(buttonPosition));
+		var own = this.GetComponent<buttonPosition>();
 		float since = 0;
 		// Strict > skips the click frame itself, where flashStartTime equals Time.time. The window
 		// is the time of the curve's last key.

@@ -8,7 +8,7 @@ public class buttonSize : MonoBehaviour {
 	public float Size = 1;
 
 	public virtual void Start() {
-		buttonPositionScript = (buttonPosition) this.GetComponent(typeof(buttonPosition));
+		buttonPositionScript = this.GetComponent<buttonPosition>();
 	}
 
 	public virtual void Update() {

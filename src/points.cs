@@ -16,7 +16,7 @@ public class points : MonoBehaviour {
     public static int heat;
 
     public virtual void Start() {
-        ((TextMesh)(GetComponent(typeof(TextMesh)))).text = bd.ToString();
+        GetComponent<TextMesh>().text = bd.ToString();
         bd = 0;
         heat = 0;
         life = 300;
@@ -29,19 +29,19 @@ public class points : MonoBehaviour {
     }
 
     public virtual void Update() {
-        ((TextMesh)(GetComponent(typeof(TextMesh)))).text = bd.ToString();
+        GetComponent<TextMesh>().text = bd.ToString();
         // Clicking the whisk can push life below zero without waiting for the timer.
         if (heat > 100) Application.LoadLevel("preend3");
         if (wood < 0) Application.LoadLevel("preend1");
         if (life < 0) Application.LoadLevel("preend2");
-        ((TextMesh)(GameObject.Find("New Text 3").GetComponent(typeof(TextMesh)))).text = life.ToString();
+        GameObject.Find("New Text 3").GetComponent<TextMesh>().text = life.ToString();
     }
 
     public virtual IEnumerator Timer() {
         while (life > 0) {
             yield return new WaitForSeconds(2);
             // Each tick adds the current heat to the score.
-            bd += 1 * heat;
+            bd += heat;
             life--;
             wood -= 5;
             heat = Mathf.Max(heat - 3, 0);

@@ -6,7 +6,7 @@ public class showpoints : MonoBehaviour {
     /// Shows the score kept in points.bd, which carries over after the sauna scene ends.
     /// </summary>
     public virtual void Start() {
-        ((TextMesh)(GameObject.Find("New Text 3").GetComponent(typeof(TextMesh)))).text = points.bd.ToString();
+        GameObject.Find("New Text 3").GetComponent<TextMesh>().text = points.bd.ToString();
     }
 
     public virtual void Update() {

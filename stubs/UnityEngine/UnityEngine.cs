@@ -174,7 +174,6 @@ namespace UnityEngine {
 
 		public Transform transform => gameObject.transform;
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 	}
 
 	public class MonoBehaviour : Component {
