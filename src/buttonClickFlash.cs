@@ -18,18 +18,18 @@ public class buttonClickFlash : MonoBehaviour {
 		if ((Input.GetMouseButtonDown(0) && this.GetComponent<GUITexture>().HitTest(Input.mousePosition)) == true) {
 			flashStartTime = Time.time;
 		}
-		var own = this.GetComponent<buttonPosition>();
-		float since = 0;
+		var buttonPositionScript = this.GetComponent<buttonPosition>();
+		float sizeOffset = 0;
 		// Strict > skips the click frame itself, where flashStartTime equals Time.time. The window
 		// is the time of the curve's last key.
 		if ((Time.time > flashStartTime) && (Time.time < flashStartTime + changeCurve[changeCurve.length - 1].time)) {
 			var timeSinceFlashStart = Time.time - flashStartTime;
-			since = changeCurve.Evaluate(timeSinceFlashStart);
-			own.buttonSize += since;
-			// At the +0.3 peak this gives 0.59 for blueAmount and 0.65 for greenRedAmount.
-			var blueAmount = 0.5f + (changeCurve.Evaluate(timeSinceFlashStart) * 0.3f);
-			var greenRedAmount = 0.5f + (changeCurve.Evaluate(timeSinceFlashStart) * 0.5f);
-			this.GetComponent<GUITexture>().color = new Color(blueAmount, blueAmount, greenRedAmount);
+			sizeOffset = changeCurve.Evaluate(timeSinceFlashStart);
+			buttonPositionScript.buttonSize += sizeOffset;
+			// At the +0.3 peak this gives 0.59 for redGreenAmount and 0.65 for blueAmount.
+			var redGreenAmount = 0.5f + (changeCurve.Evaluate(timeSinceFlashStart) * 0.3f);
+			var blueAmount = 0.5f + (changeCurve.Evaluate(timeSinceFlashStart) * 0.5f);
+			this.GetComponent<GUITexture>().color = new Color(redGreenAmount, redGreenAmount, blueAmount);
 		}
 	}
 

@@ -12,9 +12,9 @@ public class cameraViewObject : MonoBehaviour {
 		var dragNoGo = false;
 		// Presses over any GUITexture under guiObject do not turn the camera.
 		if ((guiObject != null)) {
-			var texts = guiObject.GetComponentsInChildren<GUITexture>();
-			foreach (var text in texts) {
-				if ((text.HitTest(Input.mousePosition) == true)) {
+			var textures = guiObject.GetComponentsInChildren<GUITexture>();
+			foreach (var texture in textures) {
+				if ((texture.HitTest(Input.mousePosition) == true)) {
 					dragNoGo = true;
 				}
 			}

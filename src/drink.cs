@@ -10,11 +10,11 @@ public class drink : MonoBehaviour {
 	public virtual void Update() {}
 
 	/// <summary>
-	/// One click nets +110 life and -50 bd, since the later -40/+50 offsets the first change.
+	/// One click nets +110 life and -50 score, since the later -40/+50 offsets the first change.
 	/// </summary>
 	public virtual IEnumerator OnMouseDown() {
 		points.life += 150;
-		points.bd -= 100;
+		points.score -= 100;
 		this.GetComponent<AudioSource>().Play();
 		// Found by name on every access, so renaming "40oz beer" breaks this.
 		var raised = GameObject.Find("40oz beer").transform.position;
@@ -28,7 +28,7 @@ public class drink : MonoBehaviour {
 		tilted.z = 1;
 		GameObject.Find("40oz beer").transform.rotation = tilted;
 		points.life -= 40;
-		points.bd += 50;
+		points.score += 50;
 		// After 0.1 s the +2 y, +1 x and z change are undone. Overlapping clicks stack the
 		// offsets.
 		yield return new WaitForSeconds(0.1f);

@@ -24,35 +24,35 @@ public class explotsion : MonoBehaviour {
 	/// </summary>
 	public virtual void Update() {
 		// Strict >, so a score of exactly 1000 does not trigger.
-		if (fire && points.bd > 1000) {
+		if (fire && points.score > 1000) {
 			StartCoroutine(Explosion());
 			fire = false;
 		}
-		if (fire1 && points.bd > 2000) {
+		if (fire1 && points.score > 2000) {
 			StartCoroutine(Explosion());
 			fire1 = false;
 		}
-		if (fire2 && points.bd > 3000) {
+		if (fire2 && points.score > 3000) {
 			StartCoroutine(Explosion());
 			fire2 = false;
 		}
-		if (fire3 && points.bd > 4000) {
+		if (fire3 && points.score > 4000) {
 			StartCoroutine(Explosion());
 			fire3 = false;
 		}
-		if (fire4 && points.bd > 5000) {
+		if (fire4 && points.score > 5000) {
 			StartCoroutine(Explosion());
 			fire4 = false;
 		}
-		if (fire5 && points.bd > 6000) {
+		if (fire5 && points.score > 6000) {
 			StartCoroutine(Explosion());
 			fire5 = false;
 		}
-		if (fire6 && points.bd > 7000) {
+		if (fire6 && points.score > 7000) {
 			StartCoroutine(Explosion());
 			fire6 = false;
 		}
-		if (fire7 && points.bd > 8000) {
+		if (fire7 && points.score > 8000) {
 			StartCoroutine(Explosion());
 			fire7 = false;
 		}

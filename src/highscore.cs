@@ -9,8 +9,8 @@ public class highscore : MonoBehaviour {
 		// A missing key returns 0, so any positive score is saved the first time.
 		BestScore = PlayerPrefs.GetInt("High Score");
 		// Saves only when the current score beats the stored one.
-		if (points.bd > BestScore) {
-			BestScore = points.bd;
+		if (points.score > BestScore) {
+			BestScore = points.score;
 			PlayerPrefs.SetInt("High Score", BestScore);
 			Debug.Log("High Score is " + BestScore);
 		}

@@ -10,7 +10,7 @@ public class playonclick : MonoBehaviour {
 	public virtual void Update() {}
 
 	/// <summary>
-	/// Each pour takes 40 life and adds 50 bd and 10 heat.
+	/// Each pour takes 40 life and adds 50 to the score and 10 heat.
 	/// </summary>
 	public virtual IEnumerator OnMouseDown() {
 		// The Stream particles are started here but not stopped by this script.
@@ -24,7 +24,7 @@ public class playonclick : MonoBehaviour {
 		tilted.x = 1;
 		GameObject.Find("bucket").transform.rotation = tilted;
 		points.life -= 40;
-		points.bd += 50;
+		points.score += 50;
 		points.heat += 10;
 		// After 0.1 s the lift and tilt are undone. Overlapping clicks stack the y offsets.
 		yield return new WaitForSeconds(0.1f);

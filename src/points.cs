@@ -4,9 +4,9 @@ using System.Collections;
 [System.Serializable]
 public class points : MonoBehaviour {
     [System.NonSerialized]
-    public static int ad;
+    public static int startCount;
     [System.NonSerialized]
-    public static int bd;
+    public static int score;
     [System.NonSerialized]
     public static int life = 300;
     [System.NonSerialized]
@@ -16,8 +16,8 @@ public class points : MonoBehaviour {
     public static int heat;
 
     public virtual void Start() {
-        GetComponent<TextMesh>().text = bd.ToString();
-        bd = 0;
+        GetComponent<TextMesh>().text = score.ToString();
+        score = 0;
         heat = 0;
         life = 300;
         wood = 150;
@@ -25,11 +25,11 @@ public class points : MonoBehaviour {
         // seconds.
         StartCoroutine(Timer());
         // Counts how many times this component has started.
-        ad++;
+        startCount++;
     }
 
     public virtual void Update() {
-        GetComponent<TextMesh>().text = bd.ToString();
+        GetComponent<TextMesh>().text = score.ToString();
         // Clicking the whisk can push life below zero without waiting for the timer.
         if (heat > 100) Application.LoadLevel("preend3");
         if (wood < 0) Application.LoadLevel("preend1");
@@ -41,7 +41,7 @@ public class points : MonoBehaviour {
         while (life > 0) {
             yield return new WaitForSeconds(2);
             // Each tick adds the current heat to the score.
-            bd += heat;
+            score += heat;
             life--;
             wood -= 5;
             heat = Mathf.Max(heat - 3, 0);

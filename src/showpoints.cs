@@ -3,10 +3,10 @@ using UnityEngine;
 [System.Serializable]
 public class showpoints : MonoBehaviour {
     /// <summary>
-    /// Shows the score kept in points.bd, which carries over after the sauna scene ends.
+    /// Shows the score kept in points.score, which carries over after the sauna scene ends.
     /// </summary>
     public virtual void Start() {
-        GameObject.Find("New Text 3").GetComponent<TextMesh>().text = points.bd.ToString();
+        GameObject.Find("New Text 3").GetComponent<TextMesh>().text = points.score.ToString();
     }
 
     public virtual void Update() {

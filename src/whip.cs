@@ -14,7 +14,7 @@ public class whip : MonoBehaviour {
     /// </summary>
     public virtual IEnumerator OnMouseDown() {
         points.life -= 50;
-        points.bd += 55;
+        points.score += 55;
         GetComponent<AudioSource>().Play();
         Vector3 raised = GameObject.Find("Bush").transform.position;
         // Offsets are relative, so each click moves the Bush up 4 and right 1, then back by the

@@ -98,7 +98,7 @@ public class Jobs {
 	public void pouringWater() {
 		load("saunascene");
 		play("click bucket");
-		Assert.Equal((260, 50, 10), (points.life, points.bd, points.heat));
+		Assert.Equal((260, 50, 10), (points.life, points.score, points.heat));
 		Assert.True(playing("Stream"));
 		Assert.Equal(1, played("bucket"));
 		Assert.Equal((1f, 1f), (find("bucket").transform.position.y, find("bucket").transform.rotation.x));
@@ -112,7 +112,7 @@ public class Jobs {
 	public void whiskingAndDrinking(string name, int life, int score, float lift) {
 		load("saunascene");
 		play("wait 0.1;click " + name);
-		Assert.Equal((life, score), (points.life, points.bd));
+		Assert.Equal((life, score), (points.life, points.score));
 		Assert.Equal(1, played(name));
 		var moved = find(name).transform;
 		Assert.Equal((1f, lift, 1f), (moved.position.x, moved.position.y, moved.rotation.z));
@@ -142,16 +142,16 @@ public class Jobs {
 	public void explosionsOncePerThousand() {
 		load("saunascene");
 		play("wait 0.1");
-		points.bd = 1001;
+		points.score = 1001;
 		play("wait 0.1");
 		Assert.True(playing("explosion"));
 		play("wait 0.5");
 		Assert.False(playing("explosion"));
 		Assert.Equal(1, played("explosion"));
-		points.bd = 3001;
+		points.score = 3001;
 		play("wait 0.1");
 		Assert.Equal(3, played("explosion"));
-		points.bd = 9000;
+		points.score = 9000;
 		play("wait 0.1");
 		Assert.Equal(8, played("explosion"));
 	}
@@ -172,11 +172,11 @@ public class Jobs {
 	[Fact]
 	public void endLevelsShowTheScoreAndSaveOnlyABetterOne() {
 		File.Delete("PlayerPrefs.txt");
-		points.bd = 120;
+		points.score = 120;
 		load("endscene");
 		play("wait 0.1");
 		Assert.Equal("120", text("New Text 3"));
-		points.bd = 80;
+		points.score = 80;
 		load("endscene2");
 		play("wait 0.1;click back;wait 0.1");
 		Assert.Equal("120", text("High Score"));
