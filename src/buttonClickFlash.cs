@@ -15,7 +15,7 @@ public class buttonClickFlash : MonoBehaviour {
 	}
 
 	public virtual void Update() {
-		if ((Input.GetMouseButtonDown(0) && this.GetComponent<GUITexture>().HitTest(Input.mousePosition)) == true) {
+		if (Input.GetMouseButtonDown(0) && this.GetComponent<GUITexture>().HitTest(Input.mousePosition)) {
 			flashStartTime = Time.time;
 		}
 		var buttonPositionScript = this.GetComponent<buttonPosition>();

@@ -12,7 +12,7 @@ public class buttonHoverSetText : MonoBehaviour {
 
 	public virtual void Update() {
 		// While hovered, the label follows the mouse, shifted right by offset pixels.
-		if ((this.GetComponent<GUITexture>().HitTest(Input.mousePosition) == true)) {
+		if (this.GetComponent<GUITexture>().HitTest(Input.mousePosition)) {
 			chooseText.text = textValue;
 			// pixelOffset is a struct property, so it is copied, edited and assigned back.
 			var pixelOffset = chooseText.pixelOffset;

@@ -10,7 +10,7 @@ public class buttonSwitchTexture : MonoBehaviour {
 	public virtual void Start() {}
 
 	public virtual void Update() {
-		if ((Input.GetMouseButtonDown(0) && this.GetComponent<GUITexture>().HitTest(Input.mousePosition)) == true) {
+		if (Input.GetMouseButtonDown(0) && this.GetComponent<GUITexture>().HitTest(Input.mousePosition)) {
 			// Cycles through the textures and wraps to 0 after the last. An empty textureList
 			// throws here.
 			currentTextureID++;

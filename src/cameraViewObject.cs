@@ -11,16 +11,16 @@ public class cameraViewObject : MonoBehaviour {
 	public virtual void Update() {
 		var dragNoGo = false;
 		// Presses over any GUITexture under guiObject do not turn the camera.
-		if ((guiObject != null)) {
+		if (guiObject != null) {
 			var textures = guiObject.GetComponentsInChildren<GUITexture>();
 			foreach (var texture in textures) {
-				if ((texture.HitTest(Input.mousePosition) == true)) {
+				if (texture.HitTest(Input.mousePosition)) {
 					dragNoGo = true;
 				}
 			}
 		}
-		if ((dragNoGo == false)) {
-			if ((Input.GetMouseButton(0) || Input.GetMouseButton(1))) {
+		if (!dragNoGo) {
+			if (Input.GetMouseButton(0) || Input.GetMouseButton(1)) {
 				// Horizontal speed grows as |dx|^1.5 and keeps its sign. A move of 4 gives 8
 				// degrees.
 				rotationVelocity.x += Mathf.Pow(Mathf.Abs(Input.GetAxis("Mouse X")), 1.5f) * Mathf.Sign(Input.GetAxis("Mouse X"));
